@@ -5,7 +5,7 @@ namespace ExchangeRatePercentage.Controller
     /// <summary>
     /// Placeholder view for the banner; a platform renderer draws the advert from AdUnitId.
     /// </summary>
-    public class AdMobView : View
+    public class AdMobView : Xamarin.Forms.View
     {
         /// <summary>
         /// Defaults to empty, so the view has no unit id until one is set.

@@ -1,7 +1,5 @@
 using ExchangeRatePercentage.Helpers;
-using ExchangeRatePercentage.Interface;
 using ExchangeRatePercentage.Model;
-using Rg.Plugins.Popup.Extensions;
 using System;
 using System.Linq;
 using Xamarin.Forms;
