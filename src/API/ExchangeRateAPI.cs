@@ -10,7 +10,7 @@ namespace ExchangeRatePercentage.API
 {
     public class ExchangeRateAPI
     {
-        public const string requestURL = "https://tw.rter.info/capi.php";
+        public static string requestURL = "https://tw.rter.info/capi.php";
 
         /// <summary>
         /// Reads the rates embedded as a resource, so the name must match the embedded path. A

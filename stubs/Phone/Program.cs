@@ -15,8 +15,11 @@ namespace Phone
             {
                 if (args[i] == "--db")
                     db = args[i + 1];
+                else if (args[i] == "--rates-url")
+                    ExchangeRatePercentage.API.ExchangeRateAPI.requestURL = args[i + 1];
             }
             var screen = Console.Out;
+            PhonePlatform.Display = screen;
             Console.SetOut(Console.Error);
             var phone = Phone.Start(db);
             screen.WriteLine(phone.Screen());

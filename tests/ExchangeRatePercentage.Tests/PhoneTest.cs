@@ -1,0 +1,33 @@
+using System;
+using System.IO;
+using Xamarin.Forms;
+using Xunit;
+
+// App keeps static state (the database path, the popup stack), so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ExchangeRatePercentage.Tests
+{
+    /// <summary>Each test starts the app on the phone stand-in with a fresh temporary database.</summary>
+    public abstract class PhoneTest : IDisposable
+    {
+        protected readonly string db = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db3");
+
+        public void Dispose() => File.Delete(db);
+
+        protected Phone.Phone Start(params string[] taps)
+        {
+            var phone = Phone.Phone.Start(db);
+            Tap(phone, taps);
+            return phone;
+        }
+
+        protected static void Tap(Phone.Phone phone, params string[] taps)
+        {
+            foreach (var tap in taps)
+                Assert.True(phone.Tap(tap), tap);
+        }
+
+        protected static string Text(Page page, string name) => page.FindByName<Label>(name).Text;
+    }
+}
