@@ -55,6 +55,12 @@ namespace ExchangeRatePercentage.View
                     currentCalculationMode = CalculationMode.None;
                     break;
                 case ".":
+                    // A point typed after an operator, = or a focus change starts a new number too.
+                    if (prepareClearNumberLabel)
+                    {
+                        currentFocusNumLabel.Text = "0";
+                        prepareClearNumberLabel = false;
+                    }
                     if (!currentFocusNumLabel.Text.Contains(".") || currentFocusNumLabel.Text == "0")
                     {
                         currentFocusNumLabel.Text += ".";

@@ -62,6 +62,12 @@ namespace ExchangeRatePercentage.View
                     currentCalculationMode = CalculationMode.None;
                     break;
                 case ".":
+                    // A point typed after an operator, = or a focus change starts a new number too.
+                    if (prepareClearNumberLabel)
+                    {
+                        currentFocusNumLabel.Text = "0";
+                        prepareClearNumberLabel = false;
+                    }
                     // A second dot in the same number is ignored.
                     if (currentFocusNumLabel.Text.Contains(".") && currentFocusNumLabel.Text != "0")
                         return;

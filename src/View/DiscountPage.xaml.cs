@@ -91,6 +91,12 @@ namespace ExchangeRatePercentage.View
                     currentCalculationMode = CalculationMode.None;
                     return;
                 case ".":
+                    // A point typed after an operator, = or a focus change starts a new number too.
+                    if (prepareClearNumberLabel)
+                    {
+                        currentFocusNumLabel.Text = "0";
+                        prepareClearNumberLabel = false;
+                    }
                     // A "0" label also takes the dot, producing "0." as the start of a fraction.
                     if (currentFocusNumLabel.Text.Contains(".") == false || currentFocusNumLabel.Text == "0")
                         currentFocusNumLabel.Text += ".";

@@ -121,6 +121,12 @@ namespace ExchangeRatePercentage.View
                     currentCalculationMode = CalculationMode.None;
                     break;
                 case ".":
+                    // A point typed after an operator, = or a focus change starts a new number too.
+                    if (prepareClearNumberLabel == true)
+                    {
+                        currentFocusNumLabel.Text = "0";
+                        prepareClearNumberLabel = false;
+                    }
                     // A "0" label also accepts the dot so that "0." can be typed. A label already
                     // showing "0." then gets a second dot, which double.Parse will reject.
                     if (currentFocusNumLabel.Text.Contains(".") == false || currentFocusNumLabel.Text == "0")

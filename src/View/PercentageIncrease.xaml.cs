@@ -53,6 +53,12 @@ namespace ExchangeRatePercentage.View
                     currentCalculationMode = CalculationMode.None;
                     break;
                 case ".":
+                    // A point typed after an operator, = or a focus change starts a new number too.
+                    if (prepareClearNumberLabel)
+                    {
+                        currentFocusNumLabel.Text = "0";
+                        prepareClearNumberLabel = false;
+                    }
                     // The "0" check keeps a leading zero when the point comes first, so "0"
                     // becomes "0." rather than being replaced.
                     if (!currentFocusNumLabel.Text.Contains(".") || currentFocusNumLabel.Text == "0")
