@@ -54,31 +54,22 @@ namespace ExchangeRatePercentage.Tests
         public void MenuRowsAndToolbarAndOptionsRowsOpenTheirPages()
         {
             var phone = Start("Percentage");
-            var pages = new (string Tap, System.Type Page)[]
+            void EachOpens(params (string Tap, System.Type Page)[] rows)
             {
-                ("Increase by Percentage", typeof(PercentageIncrease)), ("Percentage of a Total", typeof(CalculatePercentage)),
-                ("Percentage of a Value", typeof(CalculateProfession)), ("Percentage Change", typeof(PercentageChange)),
-            };
-            foreach (var (tap, page) in pages)
-            {
-                Tap(phone, tap);
-                Assert.IsType(page, phone.Current);
-                Tap(phone, "back");
+                foreach (var (tap, page) in rows)
+                {
+                    Tap(phone, tap);
+                    Assert.IsType(page, phone.Current);
+                    Tap(phone, "back");
+                }
             }
 
+            EachOpens(("Increase by Percentage", typeof(PercentageIncrease)), ("Percentage of a Total", typeof(CalculatePercentage)),
+                ("Percentage of a Value", typeof(CalculateProfession)), ("Percentage Change", typeof(PercentageChange)));
             Tap(phone, "Setting.png");
             Assert.IsType<OptionsPage>(phone.Current);
-            pages = new[]
-            {
-                ("Data Update", typeof(DataUpdatePage)), ("Common Currencies", typeof(SettingCommonCurrencyPage)),
-                ("Disclaimer", typeof(DisclaimerPage)), ("Feedback", typeof(FeedbackPage)),
-            };
-            foreach (var (tap, page) in pages)
-            {
-                Tap(phone, tap);
-                Assert.IsType(page, phone.Current);
-                Tap(phone, "back");
-            }
+            EachOpens(("Data Update", typeof(DataUpdatePage)), ("Common Currencies", typeof(SettingCommonCurrencyPage)),
+                ("Disclaimer", typeof(DisclaimerPage)), ("Feedback", typeof(FeedbackPage)));
         }
 
         [Theory]
