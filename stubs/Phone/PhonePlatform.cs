@@ -30,8 +30,9 @@ namespace Phone
             // An alert shows its title, message and button, and the user answers with that button.
             MessagingCenter.Subscribe<Page, AlertArguments>(Device.PlatformServices, Page.AlertSignalName, (page, alert) =>
             {
-                Display.WriteLine("[alert] " + alert.Title + ": " + alert.Message + " [" + alert.Accept + "]");
-                alert.SetResult(true);
+                // One button is the cancel one; with two, the user takes the accepting one.
+                Display.WriteLine("[alert] " + alert.Title + ": " + alert.Message + " [" + (alert.Accept ?? alert.Cancel) + "]");
+                alert.SetResult(alert.Accept != null);
             });
         }
 
