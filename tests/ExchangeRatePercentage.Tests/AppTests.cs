@@ -86,12 +86,13 @@ namespace ExchangeRatePercentage.Tests
         }
 
         [Fact]
-        public void TogglingACommonCurrencySavesItAndThePickerFollows()
+        public async System.Threading.Tasks.Task TogglingACommonCurrencySavesItAndThePickerFollows()
         {
             var phone = Start("Percentage", "Setting.png", "Common Currencies", "AED");
-            System.Threading.Thread.Sleep(200);
+            var list = phone.Current.FindByName<ListView>("currencyList");
+            await Until(() => !(list.ItemsSource is int[]));
             Tap(phone, "USD");
-            System.Threading.Thread.Sleep(200);
+            await Until(() => !(list.ItemsSource is int[]));
 
             Assert.Contains("AED", DatabaseController.Instance.GetCommonCurrency());
             Assert.DoesNotContain("USD", DatabaseController.Instance.GetCommonCurrency());

@@ -3,7 +3,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using ExchangeRatePercentage.API;
 using ExchangeRatePercentage.Controller;
 using Xamarin.Forms;
@@ -14,7 +13,7 @@ namespace ExchangeRatePercentage.Tests
     public class DataUpdateTests : PhoneTest
     {
         [Fact]
-        public void UpdateStoresTheFeedsRatesAndDateAndTheConverterUsesThem()
+        public async System.Threading.Tasks.Task UpdateStoresTheFeedsRatesAndDateAndTheConverterUsesThem()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -37,8 +36,7 @@ namespace ExchangeRatePercentage.Tests
             {
                 var phone = Start("Percentage", "Setting.png", "Data Update", "Update");
                 var button = phone.Current.FindByName<Button>("updateButton");
-                for (int i = 0; i < 100 && button.Text != "Updated"; i++)
-                    Thread.Sleep(100);
+                await Until(() => button.Text == "Updated");
 
                 Assert.Equal("Updated", button.Text);
                 Assert.Equal("2026-12-01 00:00:00", DatabaseController.Instance.GetDataDate());

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xunit;
 
@@ -26,6 +27,13 @@ namespace ExchangeRatePercentage.Tests
         {
             foreach (var tap in taps)
                 Assert.True(phone.Tap(tap), tap);
+        }
+
+        /// <summary>Waits, letting the app's awaited steps run, until done holds or ten seconds pass.</summary>
+        protected static async Task Until(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+                await Task.Delay(100);
         }
 
         protected static string Text(Page page, string name) => page.FindByName<Label>(name).Text;
