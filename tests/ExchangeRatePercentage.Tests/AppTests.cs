@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using ExchangeRatePercentage.Controller;
 using ExchangeRatePercentage.Model;
 using ExchangeRatePercentage.View;
@@ -86,7 +87,7 @@ namespace ExchangeRatePercentage.Tests
         }
 
         [Fact]
-        public async System.Threading.Tasks.Task TogglingACommonCurrencySavesItAndThePickerFollows()
+        public async Task TogglingACommonCurrencySavesItAndThePickerFollows()
         {
             var phone = Start("Percentage", "Setting.png", "Common Currencies", "AED");
             var list = phone.Current.FindByName<ListView>("currencyList");

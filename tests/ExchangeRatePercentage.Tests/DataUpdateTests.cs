@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading.Tasks;
 using ExchangeRatePercentage.API;
 using ExchangeRatePercentage.Controller;
 using Xamarin.Forms;
@@ -13,7 +14,7 @@ namespace ExchangeRatePercentage.Tests
     public class DataUpdateTests : PhoneTest
     {
         [Fact]
-        public async System.Threading.Tasks.Task UpdateStoresTheFeedsRatesAndDateAndTheConverterUsesThem()
+        public async Task UpdateStoresTheFeedsRatesAndDateAndTheConverterUsesThem()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
