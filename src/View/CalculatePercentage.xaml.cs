@@ -156,7 +156,7 @@ namespace ExchangeRatePercentage.View
         {
             // Evaluation runs only when a new operand has been typed since the last operator;
             // pressing two operators in a row just swaps the pending mode.
-            if(currentCalculationMode != CalculationMode.None && currentFocusNumLabel.Text != "0" && !prepareClearNumberLabel)
+            if(currentCalculationMode != CalculationMode.None && !prepareClearNumberLabel)
             {
                 EqualButton();
             }

@@ -163,7 +163,6 @@ namespace ExchangeRatePercentage.View
             // This chains the pending operation only when a second operand has been typed since
             // the last operator. Two operator taps in a row just switch the mode.
             if (currentCalculationMode != CalculationMode.None &&
-           currentFocusNumLabel.Text != "0" &&
            prepareClearNumberLabel == false)
             {
                 EqualButton();

@@ -196,8 +196,9 @@ namespace ExchangeRatePercentage.View
         /// <param name="calculationMode">被觸發的公式模式</param>
         void SwitchComputingMode(Button button, CalculationMode calculationMode)
         {
-            // 最後一個需判斷數字非為0 ，否則再次按運算子，當前欄位的值會變為0
-            if (currentCalculationMode != CalculationMode.None && currentFocusNumLabel.Text != "0" && prepareClearNumberLabel == false)
+            // A pending step is finished first once a new number, 0 included, follows its operator;
+            // operators pressed in a row just switch the mode.
+            if (currentCalculationMode != CalculationMode.None && prepareClearNumberLabel == false)
                 EqualButton();
 
             RestoreCalculatedButtonBackgroundColor();

@@ -230,7 +230,7 @@ namespace ExchangeRatePercentage.View
             // Pressing a second operator after typing a new operand chains the calculation, so 2 +
             // 3 + shows 5 before adding further. When the label is still waiting to be cleared,
             // the operator only replaces the pending mode.
-            if (currentCalculationMode != CalculationMode.None && currentFocusNumLabel.Text != "0" && prepareClearNumberLabel == false)
+            if (currentCalculationMode != CalculationMode.None && prepareClearNumberLabel == false)
             {
                 EqualButton();
             }

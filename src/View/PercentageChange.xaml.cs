@@ -203,9 +203,9 @@ namespace ExchangeRatePercentage.View
         private void SwitchComputingMode(Button button, CalculationMode calculationMode)
         {
             // Chained operators: 2 + 3 x evaluates 2 + 3 first, so x starts from 5. This is
-            // skipped when the value is "0" or has not been retyped since the last operator, so
-            // that pressing operators one after another just switches the mode.
-            if (currentCalculationMode != CalculationMode.None && currentFocusNumLabel.Text != "0" && !prepareClearNumberLabel)
+            // skipped when the value has not been retyped since the last operator, so that
+            // pressing operators one after another just switches the mode.
+            if (currentCalculationMode != CalculationMode.None && !prepareClearNumberLabel)
             {
                EqualButton();
             }

@@ -173,7 +173,7 @@ namespace ExchangeRatePercentage.View
             // Chains operations: with an operation pending and a fresh entry typed, the earlier
             // step is evaluated first, so "2 + 3 x" shows 5. Pressing another operator right after
             // one only swaps the mode.
-            if (currentCalculationMode != CalculationMode.None && currentFocusNumLabel.Text != "0" && !prepareClearNumberLabel)
+            if (currentCalculationMode != CalculationMode.None && !prepareClearNumberLabel)
             {
                 EqualButton();
             }

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace ExchangeRatePercentage.Tests
 {
-    /// <summary>The keypad's rules, on the converter (1 USD = 157 JPY offline), and the percentage change's.</summary>
+    /// <summary>The keypad's rules, on the converter (1 USD = 157 JPY offline) and on every page, and the percentage change's.</summary>
     public class RuleTests : PhoneTest
     {
         [Theory]
@@ -18,6 +18,20 @@ namespace ExchangeRatePercentage.Tests
             var phone = Start(keys);
 
             Assert.Equal(shown, Text(phone.Current, "numberLabel1"));
+        }
+
+        [Theory]
+        [InlineData("Exchange Rate", "", "numberLabel1")]
+        [InlineData("Percentage", "Increase by Percentage", "numberLabel")]
+        [InlineData("Percentage", "Percentage of a Total", "numberLabel")]
+        [InlineData("Percentage", "Percentage of a Value", "numberLabel")]
+        [InlineData("Percentage", "Percentage Change", "number1Label")]
+        [InlineData("Discount", "", "priceLabel")]
+        public void EveryKeypadFinishesAStepOnATypedZeroAndStartsANewNumberWithAPoint(string tab, string row, string field)
+        {
+            var phone = Start(tab, row, "5", "-", "0", "+", ".", "5", "=");
+
+            Assert.Equal("5.5", Text(phone.Current, field));
         }
 
         [Fact]
