@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Net.NetworkInformation;
 using ExchangeRatePercentage.Controller;
@@ -21,6 +22,10 @@ namespace ExchangeRatePercentage
         public App(string databaseLocation)
         {
             InitializeComponent();
+
+            // The keypads always type a point, so numbers are read and shown in the invariant
+            // culture: a comma locale read "1.5" as 15, or failed on it.
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 
             DatabaseLocation = databaseLocation;
             // Only a first run creates the database: CreateUserInfo would overwrite the saved pair.

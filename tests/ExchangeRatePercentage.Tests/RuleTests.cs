@@ -1,3 +1,4 @@
+using System.Globalization;
 using Xamarin.Forms;
 using Xunit;
 
@@ -32,6 +33,16 @@ namespace ExchangeRatePercentage.Tests
             var phone = Start(tab, row, "5", "-", "0", "+", ".", "5", "=");
 
             Assert.Equal("5.5", Text(phone.Current, field));
+        }
+
+        [Fact]
+        public void OnACommaLocaleTheTypedPointIsStillTheDecimalPoint()
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+
+            var phone = Start("Discount", "1", "2", ".", "5", "↑↓", "2", "0");
+
+            Assert.Equal("2.5", Text(phone.Current, "equalLabel"));
         }
 
         [Fact]
