@@ -53,6 +53,7 @@ namespace ExchangeRatePercentage.View
                     currentFocusNumLabel.Text = "0";
                     RestoreCalculatedButtonBackgroundColor();
                     currentCalculationMode = CalculationMode.None;
+                    UpdateNumberLabel();
                     break;
                 case ".":
                     // A point typed after an operator, = or a focus change starts a new number too.
@@ -69,6 +70,7 @@ namespace ExchangeRatePercentage.View
                 case "%":
                     // Scales the shown value by one hundredth, so 25 becomes 0.25.
                     currentFocusNumLabel.Text = (double.Parse(currentFocusNumLabel.Text) * 0.01).ToString();
+                    UpdateNumberLabel();
                     break;
                 case "=":
                     EqualButton();

@@ -60,6 +60,7 @@ namespace ExchangeRatePercentage.View
                     currentFocusNumLabel.Text = "0";
                     RestoreCalculatedButtonBackgroundColor();
                     currentCalculationMode = CalculationMode.None;
+                    UpdateNumberLabel();
                     break;
                 case ".":
                     // A point typed after an operator, = or a focus change starts a new number too.
@@ -84,6 +85,7 @@ namespace ExchangeRatePercentage.View
                         currentFocusNumLabel.Text = ((temporaryNumber * double.Parse(currentFocusNumLabel.Text)) * 0.01).ToString();
                     else
                         currentFocusNumLabel.Text = ((double.Parse(currentFocusNumLabel.Text) * 0.01)).ToString();
+                    UpdateNumberLabel();
                     break;
                 case "=":
                     EqualButton();

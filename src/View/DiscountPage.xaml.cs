@@ -89,6 +89,7 @@ namespace ExchangeRatePercentage.View
                     currentFocusNumLabel.Text = "0";
                     RestoreCalculatedButtonBackgroundColor();
                     currentCalculationMode = CalculationMode.None;
+                    UpdateNumberLabel();
                     return;
                 case ".":
                     // A point typed after an operator, = or a focus change starts a new number too.
@@ -108,6 +109,7 @@ namespace ExchangeRatePercentage.View
                         currentFocusNumLabel.Text = (temporaryNumber * double.Parse(currentFocusNumLabel.Text) * 0.01).ToString();
                     else
                         currentFocusNumLabel.Text = (double.Parse(currentFocusNumLabel.Text) * 0.01).ToString();
+                    UpdateNumberLabel();
                     return;
                 case "=":
                     EqualButton();

@@ -144,6 +144,8 @@ namespace ExchangeRatePercentage.View
                     {
                         currentFocusNumLabel.Text = (double.Parse(currentFocusNumLabel.Text) * 0.01).ToString();
                     }
+                    if (currentCalculationMode == CalculationMode.None)
+                        UpdateNumberLabel();
                     break;
                 case "=":
                     EqualButton();

@@ -81,6 +81,7 @@ namespace ExchangeRatePercentage.View
                     RestoreCalculatedButtonBackgroundColor();
 
                     currentCalculationMode = CalculationMode.None;
+                    UpdateNumberLabel();
 
                     break;
 
@@ -107,6 +108,7 @@ namespace ExchangeRatePercentage.View
                     }
                     else
                         currentFocusNumLabel.Text = (double.Parse(currentFocusNumLabel.Text) * 0.01).ToString();
+                    UpdateNumberLabel();
 
                     break;
 
@@ -137,8 +139,8 @@ namespace ExchangeRatePercentage.View
                     else
                         currentFocusNumLabel.Text += buttonText;
 
-                    // Only digit keys refresh the result; "C", ".", "%" and the operator keys
-                    // leave equalLabel unchanged until the next digit or "=".
+                    // Digits, "C", "%" and "=" refresh the result; "." and the operator keys
+                    // leave equalLabel unchanged.
                     UpdateNumberLabel();
 
                     Console.WriteLine(buttonText);

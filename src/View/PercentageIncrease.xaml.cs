@@ -51,6 +51,7 @@ namespace ExchangeRatePercentage.View
                     currentFocusNumLabel.Text = "0";
                     RestoreCalculatedButtonBackgroundColor();
                     currentCalculationMode = CalculationMode.None;
+                    UpdateNumberLabel();
                     break;
                 case ".":
                     // A point typed after an operator, = or a focus change starts a new number too.
@@ -80,6 +81,7 @@ namespace ExchangeRatePercentage.View
                     {
                         currentFocusNumLabel.Text = (double.Parse(currentFocusNumLabel.Text) * 0.01).ToString();
                     }
+                    UpdateNumberLabel();
                     break;
                 case "=":
                     EqualButton();
@@ -112,8 +114,7 @@ namespace ExchangeRatePercentage.View
                     {
                         currentFocusNumLabel.Text += button.Text;
                     }
-                    // The result is recomputed only after digits and "=". After C, "." or "%",
-                    // equalLabel keeps the last result until the next digit.
+                    // The result is recomputed after digits, C, "%" and "=".
                     UpdateNumberLabel();
                     System.Console.WriteLine(button.Text);
                     break;
