@@ -38,8 +38,8 @@ namespace ExchangeRatePercentage.Controller
         /// <summary>
         /// Takes rates from the bundled file when firstRun is true and from the web service
         /// otherwise. It then writes them to ExchangeRateModel and records the data date. Returns
-        /// null without touching the database when no root was parsed. Exceptions from the network
-        /// call are not caught here.
+        /// null without touching the database when the feed can't be fetched or read, or no root
+        /// was parsed, and null without recording the date when the write fails.
         /// </summary>
         public async Task<Dictionary<string, double>> UpdateExchangeRate(bool firstRun) {
             ExchangeRateRoot exchangeRate = null;
@@ -48,7 +48,14 @@ namespace ExchangeRatePercentage.Controller
                 exchangeRate = ExchangeRateAPI.GetOfflineExchangeRateData();
             }
             else {
-                exchangeRate = await ExchangeRateAPI.GetExchangeRate();
+                try
+                {
+                    exchangeRate = await ExchangeRateAPI.GetExchangeRate();
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
             }
             if (exchangeRate == null)
             {
@@ -82,9 +89,9 @@ namespace ExchangeRatePercentage.Controller
             }
             catch (Exception ex)
             {
-                // A failed write is only logged. The date below is still updated and the parsed
-                // dictionary is still returned.
+                // A failed write keeps the old date, so old rates don't look fresh.
                 Console.WriteLine(ex.Message);
+                return null;
             }
             // The UTC timestamp of the USDJPY entry is stored as the date of the whole data set.
             UpdateDataDate(exchangeRate.USDJPY.UTC);

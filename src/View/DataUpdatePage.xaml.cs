@@ -38,8 +38,9 @@ namespace ExchangeRatePercentage.View
 				// most once.
 				updateButton.IsEnabled = false;
 				updateButton.Text = AppResources.Updating;
-				await Controller.DatabaseController.Instance.UpdateExchangeRate(false);
-				updateButton.Text = AppResources.Updated;
+				var rates = await Controller.DatabaseController.Instance.UpdateExchangeRate(false);
+				// A feed that can't be fetched, read or stored shows Error, not Updated.
+				updateButton.Text = rates == null ? AppResources.Error : AppResources.Updated;
 				updateButton.BackgroundColor = Color.FromRgb(50, 50, 50);
 			}
 			else

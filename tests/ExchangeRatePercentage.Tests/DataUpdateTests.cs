@@ -16,10 +16,7 @@ namespace ExchangeRatePercentage.Tests
         [Fact]
         public async Task UpdateStoresTheFeedsRatesAndDateAndTheConverterUsesThem()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = FreePort();
             var feed = new StreamReader(typeof(App).Assembly.GetManifestResourceStream("ExchangeRatePercentage.Assets.OfflineData.txt")).ReadToEnd()
                 .Replace("\"Exrate\": 157.0", "\"Exrate\": 150").Replace("2024-06-03 08:00:00", "2026-12-01 00:00:00");
             var listener = new HttpListener();
@@ -49,6 +46,28 @@ namespace ExchangeRatePercentage.Tests
             {
                 listener.Close();
             }
+        }
+
+        [Fact]
+        public async Task UpdateWithTheFeedUnreachableShowsErrorAndKeepsTheDataDate()
+        {
+            ExchangeRateAPI.requestURL = "http://127.0.0.1:" + FreePort() + "/capi.php";
+
+            var phone = Start("Percentage", "Setting.png", "Data Update", "Update");
+            var button = phone.Current.FindByName<Button>("updateButton");
+            await Until(() => button.Text != "Updating...");
+
+            Assert.Equal("Error", button.Text);
+            Assert.Equal("2024-06-03 08:00:00", DatabaseController.Instance.GetDataDate());
+        }
+
+        static int FreePort()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
     }
 }
